@@ -1,0 +1,15 @@
+#pragma warning disable 1591
+
+namespace edccWallet.Droid {
+    
+    
+    /// <summary>Auto-generated class that contains all compiled resource IDs and helper methods to load them at runtime</summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "12.1.0.11")]
+    public partial class Resource {
+        static Resource() {
+            global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+        }
+    }
+}
+
+#pragma warning restore 1591
