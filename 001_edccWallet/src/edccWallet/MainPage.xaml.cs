@@ -42,9 +42,7 @@ namespace edccWallet
         {
             using (StreamWriter sw = File.CreateText(Path.Combine(FileSystem.CacheDirectory, _certificatesFileName)))
             {
-                // Writes _certificates, not the parameter, so the list passed in is never what
-                // gets saved.
-                foreach (var item in _certificates)
+                foreach (var item in cetrificatesList)
                 {              
                     sw.WriteLine(item.CertificateCode);
                 }
@@ -77,7 +75,7 @@ namespace edccWallet
             _certificates = certificates;
         }
 
-        async void CertificatesList_ItemSelected(object sender, SelectedItemChangedEventArgs e)
+        async void CertificatesList_ItemSelected(object sender, ItemTappedEventArgs e)
         {
             try
             {
@@ -174,8 +172,8 @@ namespace edccWallet
             int i = 0;
             foreach (var item in TestData.Items)
             {                
-                // Stops after five items: i runs 0 through 4 before the break.
-                if (i > 4)
+                // Stops after ten items: i runs 0 through 9 before the break.
+                if (i > 9)
                     break;
                 i++;
                 try
