@@ -3,9 +3,11 @@
 // "click TEXT", "tap N", "swipe N TEXT", "back", an open alert's button text, "quit".
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms.Platform.Android
@@ -34,7 +36,7 @@ namespace Xamarin.Forms.Platform.Android
         {
             _output = output;
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, alert) => _alert = alert);
-            new System.Threading.Thread(() =>
+            new Thread(() =>
             {
                 string line;
                 while ((line = input.ReadLine()) != null)
@@ -142,7 +144,7 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>
         /// The element and all the views below it, in order; a list's rows stay inside the list.
         /// </summary>
-        private static System.Collections.Generic.IEnumerable<Element> Views(Element element)
+        private static IEnumerable<Element> Views(Element element)
         {
             yield return element;
             if (element is ListView)
@@ -152,7 +154,7 @@ namespace Xamarin.Forms.Platform.Android
                     yield return view;
         }
 
-        private static System.Collections.Generic.IEnumerable<SwipeItem> SwipeItems(Cell cell)
+        private static IEnumerable<SwipeItem> SwipeItems(Cell cell)
         {
             return Views(cell).OfType<SwipeView>().SelectMany(s => s.LeftItems.Concat(s.RightItems)).OfType<SwipeItem>();
         }
