@@ -91,7 +91,7 @@ namespace edccWallet
             catch (Exception)
             {
                 (sender as ListView).SelectedItem = null;
-                
+                await DisplayAlert("Error", "Error during processing", "OK");
             }
             
 
@@ -104,6 +104,10 @@ namespace edccWallet
                 var scanPage = new ZXingScannerPage();
                 scanPage.OnScanResult += (result) =>
                 {                    
+                    // A result raised after scanning stopped is dropped, so the page is closed
+                    // and the code handled only once.
+                    if (!scanPage.IsScanning)
+                        return;
                     // Stops scanning first so further frames do not raise more results while the
                     // page is being closed.
                     scanPage.IsScanning = false;
