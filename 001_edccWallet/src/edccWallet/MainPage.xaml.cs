@@ -38,11 +38,11 @@ namespace edccWallet
             SaveCertificates(_certificates);
         }
 
-        public void SaveCertificates(ObservableCollection<EUCertificate> cetrificatesList)
+        public void SaveCertificates(ObservableCollection<EUCertificate> certificatesList)
         {
             using (StreamWriter sw = File.CreateText(Path.Combine(FileSystem.CacheDirectory, _certificatesFileName)))
             {
-                foreach (var item in cetrificatesList)
+                foreach (var item in certificatesList)
                 {              
                     sw.WriteLine(item.CertificateCode);
                 }
@@ -84,9 +84,9 @@ namespace edccWallet
 
                 // Builds a fresh certificate from the stored code rather than passing the list
                 // item itself.
-                CertificatePage newCertifyPage = new CertificatePage(new EUCertificate((((ListView)sender).SelectedItem as EUCertificate).CertificateCode));
+                CertificatePage certificatePage = new CertificatePage(new EUCertificate((((ListView)sender).SelectedItem as EUCertificate).CertificateCode));
                 (sender as ListView).SelectedItem = null;
-                await Navigation.PushModalAsync(newCertifyPage);
+                await Navigation.PushModalAsync(certificatePage);
             }
             catch (Exception)
             {
