@@ -130,9 +130,8 @@ namespace edccWallet
                             }
                             RefreshViewListItem();
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
-                            _ = ex;
                             await DisplayAlert("Error", "Cant process the code", "OK");
                         }
                         
@@ -142,9 +141,8 @@ namespace edccWallet
                 };
                 await Navigation.PushModalAsync(scanPage);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                _ = ex;
                 await DisplayAlert("Error", "Error during processing", "OK");                
             }
             
