@@ -17,7 +17,7 @@ namespace edccWallet.Tests
     /// Each test starts the app as the launcher does, in its own cache folder, and acts through
     /// the text screen's input lines. The settings are process-wide, so these run one at a time.
     /// </summary>
-    public class JobTests : IDisposable
+    public class AppTests : IDisposable
     {
         private readonly string _folder = Directory.CreateTempSubdirectory("edcc").FullName;
         private readonly Lines _input = new Lines();
@@ -26,7 +26,7 @@ namespace edccWallet.Tests
         private Thread _mainThread;
         private int _mark;
 
-        public JobTests()
+        public AppTests()
         {
             _screen = TextWriter.Synchronized(_output);
             Environment.SetEnvironmentVariable("EDCC_CACHE", _folder);
